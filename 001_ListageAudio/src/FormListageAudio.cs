@@ -171,13 +171,13 @@ namespace ListageAudio
 
 
 		/// <summary>
-		/// Returns the text after the last backslash, so C:\Music\a.mp3 gives a.mp3; text without a
-		/// backslash comes back unchanged. Forward slashes are not treated as separators.
+		/// Returns the text after the last directory separator of the platform, so C:\Music\a.mp3
+		/// on Windows and /Music/a.mp3 elsewhere give a.mp3; text without one comes back unchanged.
 		/// </summary>
 		private String nomfichier(String fich)
 		{
 			int m;
-			m = fich.LastIndexOf('\\');
+			m = fich.LastIndexOf(Path.DirectorySeparatorChar);
 			if (m > -1)
 			{
 				return fich.Substring(m + 1);
@@ -947,11 +947,11 @@ namespace ListageAudio
 					}
 					else
 					{
-						// Without menu markers in the template, the menu is spliced in at the
-						// first ">" after "<body", again with markers around it.
+						// Without menu markers in the template, the menu is spliced in just after
+						// the first ">" after "<body", again with markers around it.
 						int posBody = laPageAvecDonneesMenu.ToLower().IndexOf("<body");
 						int pos = laPageAvecDonneesMenu.IndexOf(">", posBody);
-						debutMenu = pos;
+						debutMenu = pos + 1;
 						laPageAvecDonneesMenu = laPageAvecDonneesMenu.Substring(0, debutMenu) + "\r\n<!--<MENU>-->\r\n" +
 														 sourceMenu +
 														 "\r\n<!--</MENU>-->\r\n" +
