@@ -38,9 +38,17 @@ namespace Tests
 			Directory.Delete(site, true);
 		}
 
+		/// <summary>
+		/// Where the tool's folder dialogs open, so that OK picks that folder.
+		/// </summary>
+		static void MesDocuments(string dossier)
+		{
+			typeof(FormListageAudio).GetField("MesDocuments", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, dossier);
+		}
+
 		void Charger(params string[] reponses)
 		{
-			typeof(FormListageAudio).GetField("MesDocuments", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, musique);
+			MesDocuments(musique);
 			Ui.Answer(new[] { "OK" }.Concat(reponses).ToArray());
 			Ui.Call(audio, "pictureBtnDossier_Click", null, EventArgs.Empty);
 			Assert.IsEmpty(Ui.Reste);
@@ -92,6 +100,7 @@ namespace Tests
 
 			foreach (string reponse in new[] { "No", "Yes" })
 			{
+				programme.Dispose();
 				audio.Dispose();
 				audio = Ui.OuvrirAudio(out programme);
 				Charger(reponse);
@@ -191,7 +200,7 @@ namespace Tests
 
 		string Valider(string dossierDuSite, params string[] reponses)
 		{
-			typeof(FormListageAudio).GetField("MesDocuments", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, dossierDuSite);
+			MesDocuments(dossierDuSite);
 			Ui.Set(audio, "nomFichierSite", Path.Combine(site, "page.html"));
 			Ui.Answer(reponses);
 			Ui.Call(audio, "pictureBtnValider_Click", null, EventArgs.Empty);
