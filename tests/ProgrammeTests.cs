@@ -30,7 +30,7 @@ namespace Tests
 			{
 				programme = new FormUtilitaires();
 				int gauche = 0, haut = 0, articles = 0;
-				bool icone = false, force = false;
+				bool icone = false, force = false, iconeLiberee = false;
 				var minuteur = new System.Windows.Forms.Timer { Interval = 300 };
 				minuteur.Tick += delegate
 				{
@@ -38,6 +38,7 @@ namespace Tests
 					gauche = programme.Left;
 					haut = programme.Top;
 					NotifyIcon notification = Ui.Get<NotifyIcon>(programme, "notifyIcon1");
+					notification.Disposed += delegate { iconeLiberee = true; };
 					icone = notification.Visible && notification.Icon != null;
 					articles = notification.ContextMenuStrip.Items.Count;
 					Ui.Click(programme, fermer);
@@ -51,6 +52,7 @@ namespace Tests
 				Assert.IsTrue(icone);
 				Assert.AreEqual(6, articles);
 				Assert.IsFalse(force, fermer + " n'a pas terminé la boucle");
+				Assert.IsTrue(programme.IsDisposed && iconeLiberee, fermer + " n'a pas libéré l'icône");
 			}
 		}
 

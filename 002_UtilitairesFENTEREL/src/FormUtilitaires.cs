@@ -165,14 +165,15 @@ namespace UtilitairesFENTEREL
         }
 
         /// <summary>
-        /// Disposing components also releases the tray icon, which would otherwise linger in the
-        /// notification area.
+        /// Disposing components and the tray icon (which Mono does not add to components) releases
+        /// the tray icon, which would otherwise linger in the notification area.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if ((disposing) && (components != null))
             {
                 components.Dispose();
+                notifyIcon1.Dispose();
             }
             base.Dispose(disposing);
         }
