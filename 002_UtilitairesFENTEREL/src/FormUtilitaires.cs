@@ -165,8 +165,8 @@ namespace UtilitairesFENTEREL
         }
 
         /// <summary>
-        /// Disposing components and the tray icon (which Mono does not add to components) releases
-        /// the tray icon, which would otherwise linger in the notification area.
+        /// Disposing components and the tray icon, which Mono does not add to components, releases
+        /// the icon; otherwise it would linger in the notification area.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
