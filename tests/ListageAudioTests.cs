@@ -82,6 +82,17 @@ namespace Tests
 			Assert.AreEqual("a.mp3= b.mp3= c.mp3=", Liste());
 			Assert.AreEqual("a.mp3", Texte("labelIMAGE"));
 			Assert.AreEqual("Image numéro 1 sur 3", Texte("labelNOM"));
+
+			Commenter("Un");
+			Ui.Answer("Cancel");
+			Ui.Call(audio, "pictureBtnDossier_Click", null, EventArgs.Empty);
+			Assert.AreEqual("a.mp3=Un b.mp3= c.mp3=", Liste());
+
+			Ui.Set(audio, "dossierRelatif", "ailleurs");
+			Ui.Set(audio, "nomFichierSite", Path.Combine(site, "autre.html"));
+			Charger();
+			Assert.AreEqual("", Ui.Get<string>(audio, "dossierRelatif"));
+			Assert.AreEqual("", Ui.Get<string>(audio, "nomFichierSite"));
 		}
 
 		[Test]
@@ -184,6 +195,12 @@ namespace Tests
 			Assert.AreEqual("b.mp3= c.mp3=", Liste());
 			Assert.AreEqual("b.mp3", Texte("labelIMAGE"));
 			Assert.IsTrue(File.Exists(Path.Combine(musique, "a.mp3")));
+
+			Ui.Answer("Yes", "Yes");
+			Touche(Keys.Delete);
+			Touche(Keys.Delete);
+			Assert.AreEqual("", Liste());
+			Touche(Keys.Down);
 		}
 
 		[Test]
@@ -230,6 +247,9 @@ namespace Tests
 			string liste = File.ReadAllText(Path.Combine(musique, "audio.prja"));
 			StringAssert.Contains("<RELATIF>\r\nmusique\r\n</RELATIF>".Replace("\r\n", Environment.NewLine), liste);
 			StringAssert.Contains("<ITEM>\r\nb.mp3\r\nDeuxième\r\n</ITEM>".Replace("\r\n", Environment.NewLine), liste);
+
+			File.WriteAllText(Path.Combine(site, "page.html"), "gardée");
+			Assert.AreEqual("gardée", Valider(site, "No", "Cancel"));
 		}
 
 		[Test]
@@ -239,6 +259,8 @@ namespace Tests
 			string ailleurs = Path.Combine(site, "ailleurs");
 			Directory.CreateDirectory(ailleurs);
 			Assert.IsNull(Valider(ailleurs, "Yes", "OK", "OK"));
+			Assert.AreEqual("", Ui.Get<string>(audio, "dossierRelatif"));
+			Assert.IsNull(Valider(site, "Yes", "Cancel"));
 			Assert.AreEqual("", Ui.Get<string>(audio, "dossierRelatif"));
 		}
 

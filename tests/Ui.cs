@@ -48,7 +48,8 @@ namespace Tests
 
 		/// <summary>
 		/// Clicks, in order, the button of that text in each dialog that opens; a dialog that
-		/// doesn't hold the next one is closed after a few seconds, so no test hangs on it.
+		/// doesn't hold the next one, or opens once all are clicked, is closed after a few seconds,
+		/// so no test hangs on it.
 		/// </summary>
 		public static void Answer(params string[] boutons)
 		{
@@ -58,10 +59,9 @@ namespace Tests
 			minuteur = new Timer { Interval = 100 };
 			minuteur.Tick += delegate
 			{
-				if (Reste.Count == 0) { minuteur.Stop(); return; }
 				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
 				{
-					Button b = Bouton(f, Reste.Peek());
+					Button b = Reste.Count > 0 ? Bouton(f, Reste.Peek()) : null;
 					if (b != null && f.Visible)
 					{
 						Reste.Dequeue();

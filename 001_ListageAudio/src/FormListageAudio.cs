@@ -31,8 +31,8 @@ namespace ListageAudio
 		/// </summary>
 		private static String MesDocuments = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 		/// <summary>
-		/// Set only when a folder load ends with at least one track; the editing handlers and
-		/// validation do nothing while it is false.
+		/// Set only when a folder load ends with at least one track, and cleared when the last one
+		/// is removed; the editing handlers and validation do nothing while it is false.
 		/// </summary>
 		private bool charge = false;
 		/// <summary>
@@ -367,6 +367,7 @@ namespace ListageAudio
 					"Voulez-vous vérifier si d'autres fichiers audio ont été ajoutés dans ce dossier ?",
 					"Liste précédente chargée",
 					MessageBoxButtons.YesNo);
+				f.Dispose();
 			}
 
 
@@ -610,7 +611,8 @@ namespace ListageAudio
 		/// <summary>
 		/// Applied to user text that ends up in the page or in audio.prja. Double and single quotes
 		/// become a typographic apostrophe so they cannot close the single-quoted attributes of the
-		/// template options. Backslashes and pipes become spaces, and "&gt;" becomes "/&gt;".
+		/// template options. Backslashes and pipes become spaces, and "&gt;" becomes "/&gt;", once:
+		/// text that already holds "/&gt;" keeps it as it is.
 		/// Example: Hi "you" &gt; me becomes Hi ’you’ /&gt; me. A run of four spaces ends as one:
 		/// the triple becomes one space, leaving two, and the double becomes one.
 		/// </summary>
@@ -626,7 +628,7 @@ namespace ListageAudio
 				retour = retour.Replace("'", "’"); // remplacer les quotes
 				retour = retour.Replace("\\", " "); // remplacer les \\ ou slash
 				retour = retour.Replace("|", " "); // remplacer les pipes //
-				retour = retour.Replace(">", "/>"); // protéger le chevron fermant
+				retour = retour.Replace("/>", ">").Replace(">", "/>"); // protéger le chevron fermant une seule fois
 				retour = retour.Replace("   ", " ");
 				retour = retour.Replace("  ", " ");
 			}
@@ -649,7 +651,8 @@ namespace ListageAudio
 		/// Generates and saves the web page. It first settles the page's folder and, from it,
 		/// dossierRelatif; then it asks for the file name, fills basePage, merges blocks from an
 		/// existing file through pageavecanciennesdonneesMenu and writes the result. An early
-		/// return leaves dossierRelatif and nomFichierSite unchanged.
+		/// return leaves nomFichierSite unchanged, and dossierRelatif too unless a site folder was
+		/// chosen before Cancel in the save dialog.
 		/// </summary>
 		private void calculeIndexHTML()
 		{
@@ -674,7 +677,7 @@ namespace ListageAudio
 			{
 				// Recovers the site folder by removing the saved relative part from strDossier;
 				// the result is shown to the user and used as the save dialog's start folder.
-				MonDossier = strDossier.Replace(dossierRelatif, "");
+				MonDossier = strDossier.Replace(dossierRelatif.Replace('/', Path.DirectorySeparatorChar), "");
 				rep = MessageBox.Show("La précédente page web du du lecteur audio avait été enregistrée dans le dossier\r\n" + MonDossier +
 										  "\r\nVoulez-vous l'enregistrer dans un autre dossier?",
 										  "",
@@ -688,12 +691,12 @@ namespace ListageAudio
 			{
 				if (MonDossier == "") MonDossier = MesDocuments;
 				folderBrowserDialog1.SelectedPath = MonDossier;
-				folderBrowserDialog1.ShowDialog(this);
+				if (folderBrowserDialog1.ShowDialog(this) != DialogResult.OK) return;
 				fichier = folderBrowserDialog1.SelectedPath;
 
-				// The chosen site folder must occur in strDossier's path, since the page refers to
-				// the tracks by a path relative to it; otherwise nothing is saved.
-				if (strDossier.IndexOf(fichier) == -1)
+				// The chosen site folder must be strDossier or one of its parent folders, since the
+				// page refers to the tracks by a path relative to it; otherwise nothing is saved.
+				if (!(strDossier + Path.DirectorySeparatorChar).StartsWith(fichier.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
 				{
 					MessageBox.Show("Le dossier « " + strDossier + " » contenant les fichiers audio de votre liste de lecture " +
 									 "ne fait pas partie des dossiers enfants de votre site.");
@@ -718,13 +721,13 @@ namespace ListageAudio
 			#endregion
 
 			#region Indiquer une page par défaut
-			// An empty file name coming back from the dialog means nothing is written below.
+			// Cancel writes nothing and keeps the previous page name.
 			if (nomFichierSite != "") saveFileDialog1.FileName = nomFichierSite;
 			saveFileDialog1.InitialDirectory = fichier;
 			saveFileDialog1.ValidateNames = true;
 			saveFileDialog1.Filter = "Fichiers html | *.html";
 			saveFileDialog1.Title = "Enregistrer la page du lecteur audio";
-			saveFileDialog1.ShowDialog(this);
+			if (saveFileDialog1.ShowDialog(this) != DialogResult.OK) return;
 			baserepert2 = saveFileDialog1.FileName;
 			nomFichierSite = baserepert2;
 			#endregion
@@ -1392,17 +1395,21 @@ namespace ListageAudio
 
 
 		/// <summary>
-		/// Starts a fresh load. All three lists are replaced first, because chargeledossier appends
-		/// to filez. The chosen folder becomes strDossier and is shown in the tooltip and window
-		/// title. A folder that does not exist stops here with the lists empty.
+		/// Starts a fresh load; Cancel in the folder dialog keeps the current list. All three lists
+		/// are then replaced, because chargeledossier appends to filez, and the page name and
+		/// relative folder of the previous folder are cleared. The chosen folder becomes strDossier
+		/// and is shown in the tooltip and window title. A folder that does not exist stops here
+		/// with the lists empty.
 		/// </summary>
 		private void pictureBtnDossier_Click(object sender, EventArgs e)
 		{
+			folderBrowserDialog1.SelectedPath = MesDocuments;
+			if (folderBrowserDialog1.ShowDialog() != DialogResult.OK) return;
 			filez = new List<String>();
 			details = new ArrayList();
 			fichiers = new ArrayList();
-			folderBrowserDialog1.SelectedPath = MesDocuments;
-			folderBrowserDialog1.ShowDialog();
+			dossierRelatif = "";
+			nomFichierSite = "";
 			strDossier = folderBrowserDialog1.SelectedPath;
 			String texte = "Le dossier actif est : " + strDossier + "\r\nVous pouvez choisir un autre dossier de documents audio.";
 			toolTip1.SetToolTip(pictureBtnDossier, texte);
@@ -1419,13 +1426,15 @@ namespace ListageAudio
 		/// audio.prja changes only at the next validation. With five entries (Maximum 4), deleting
 		/// index 2 lowers Maximum to 3; Value 2 is not above 2, so the entry that followed is shown
 		/// at index 2. Deleting index 4 lowers Maximum to 3, which pulls Value down to 3; 3 is
-		/// above 2, so the display returns to the first entry. Exceptions are swallowed.
+		/// above 2, so the display returns to the first entry. Removing the last one clears charge.
+		/// Exceptions are swallowed.
 		/// </summary>
 		private void pictureBtnDELETE_Click(object sender, EventArgs e)
 		{
 			Form f = new Form();
 			f.TopMost = true;
 			DialogResult reponse = MessageBox.Show(f, "Ce document audio sera supprimé de votre liste de lecture mais restera quand même dans le dossier actif", "Supprimer ?", MessageBoxButtons.YesNo);
+			f.Dispose();
 			if (reponse == DialogResult.Yes)
 			{
 				String document = cheminplusfichier(strDossier, labelIMAGE.Text);
@@ -1442,6 +1451,7 @@ namespace ListageAudio
 							break;
 						}
 					}
+					charge = fichiers.Count > 0;
 					if (numericUpDown1.Value > (numericUpDown1.Maximum - 1))
 					{
 						numericUpDown1.Value = numericUpDown1.Minimum;

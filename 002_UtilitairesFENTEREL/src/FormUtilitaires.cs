@@ -89,7 +89,7 @@ namespace UtilitairesFENTEREL
         }
         /// <summary>
         /// With a message loop running, Application.Exit closes the forms normally; without one,
-        /// the process ends with exit code 1.
+        /// the tray icon is released and the process ends with exit code 1.
         /// </summary>
         private void exite()
         {
@@ -100,7 +100,8 @@ namespace UtilitairesFENTEREL
             }
             else
             {
-                // Console app
+                // Console app; Mono also says there is no message loop once a dialog has closed
+                notifyIcon1.Dispose();
                 System.Environment.Exit(1);
             }
         }
