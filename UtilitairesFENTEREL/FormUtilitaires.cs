@@ -36,7 +36,7 @@ namespace UtilitairesFENTEREL
             InitializeComponent();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonMenus_Click(object sender, EventArgs e)
         {
             if (pr != null)
             {
@@ -46,7 +46,7 @@ namespace UtilitairesFENTEREL
             pr = new FormMenu();
             pr.Show();
         }
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonPhotos_Click(object sender, EventArgs e)
         {
 
             if (pr != null)
@@ -57,7 +57,7 @@ namespace UtilitairesFENTEREL
             pr = new FormListagePhotos();
             pr.Show();
         }
-        private void button3_Click(object sender, EventArgs e)
+        private void buttonAudio_Click(object sender, EventArgs e)
         {
             if (pr != null)
             {
@@ -208,7 +208,7 @@ namespace UtilitairesFENTEREL
             this.buttonMenus.TabIndex = 0;
             this.buttonMenus.Text = "Menus";
             this.buttonMenus.UseVisualStyleBackColor = true;
-            this.buttonMenus.Click += new System.EventHandler(this.button1_Click);
+            this.buttonMenus.Click += new System.EventHandler(this.buttonMenus_Click);
             // 
             // buttonPhotos
             // 
@@ -218,7 +218,7 @@ namespace UtilitairesFENTEREL
             this.buttonPhotos.TabIndex = 1;
             this.buttonPhotos.Text = "Photos";
             this.buttonPhotos.UseVisualStyleBackColor = true;
-            this.buttonPhotos.Click += new System.EventHandler(this.button2_Click);
+            this.buttonPhotos.Click += new System.EventHandler(this.buttonPhotos_Click);
             // 
             // buttonAudio
             // 
@@ -228,7 +228,7 @@ namespace UtilitairesFENTEREL
             this.buttonAudio.TabIndex = 2;
             this.buttonAudio.Text = "Audio";
             this.buttonAudio.UseVisualStyleBackColor = true;
-            this.buttonAudio.Click += new System.EventHandler(this.button3_Click);
+            this.buttonAudio.Click += new System.EventHandler(this.buttonAudio_Click);
             // 
             // buttonExit
             // 
