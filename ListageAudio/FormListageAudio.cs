@@ -496,12 +496,12 @@ namespace ListageAudio
 			{
 				bloc = (String)liste[i];
 				ArrayList elements = new ArrayList();
-				String[] aretourner = new String[0];
+				String[] champs = new String[0];
 				char[] cesureatitre = cesure.ToCharArray();
-				aretourner = bloc.Split(cesureatitre);
+				champs = bloc.Split(cesureatitre);
 				for (int j = 1; j < 3; j++)
 				{
-					elements.Add(aretourner[j]);
+					elements.Add(champs[j]);
 				}
 				retour.Add(elements);
 			}
@@ -661,7 +661,7 @@ namespace ListageAudio
 			String texte;
 			String source = "";
 			String lien = "", texteoption, commentaire;
-			String repertoire = "", baserepert2 = "", fichier = "";
+			String nomAudio = "", fichierPage = "", fichier = "";
 			String selectionne = " selected";
 			// One option per track; <TXTIMG> appears twice, as label and as visible text, and
 			// Replace substitutes every occurrence.
@@ -728,14 +728,14 @@ namespace ListageAudio
 			saveFileDialog1.Filter = "Fichiers html | *.html";
 			saveFileDialog1.Title = "Enregistrer la page du lecteur audio";
 			if (saveFileDialog1.ShowDialog(this) != DialogResult.OK) return;
-			baserepert2 = saveFileDialog1.FileName;
-			nomFichierSite = baserepert2;
+			fichierPage = saveFileDialog1.FileName;
+			nomFichierSite = fichierPage;
 			#endregion
 
 			#region Listage
 			source = basePage;
 			texte = texteepure(textBoxTitre.Text);
-			String langnom = "";
+			String libelle = "";
 			// The same cleaned title fills both <TITRE> and <TITREPAGE>.
 			source = source.Replace("<TITRE>", texte);
 			source = source.Replace("<TITREPAGE>", texte);
@@ -755,17 +755,17 @@ namespace ListageAudio
 
 				// prendre le contenu de chaque fichier
 				details = (ArrayList)fichiers[i];
-				// repertoire holds the file name here with apostrophes escaped; langnom, the
-				// visible label, goes through txtHtml once more.
-				repertoire = txtHtml((String)details[0]);
-				langnom = txtHtml(repertoire);
+				// nomAudio is the file name with apostrophes escaped; libelle, the visible label,
+				// goes through txtHtml once more.
+				nomAudio = txtHtml((String)details[0]);
+				libelle = txtHtml(nomAudio);
 				if (dossierRelatif != "")
 				{
-					texteoption = texteoption.Replace("<IMG>", dossierRelatif + "/" + repertoire);
+					texteoption = texteoption.Replace("<IMG>", dossierRelatif + "/" + nomAudio);
 				}
 				else
 				{
-					texteoption = texteoption.Replace("<IMG>", repertoire);
+					texteoption = texteoption.Replace("<IMG>", nomAudio);
 				}
 
 
@@ -779,7 +779,7 @@ namespace ListageAudio
 				}
 				else
 				{
-					fichier = repertoire;
+					fichier = nomAudio;
 				}
 
 
@@ -788,11 +788,11 @@ namespace ListageAudio
 				{
 					if (dossierRelatif != "")
 					{
-						source = source.Replace("<IMG1>", dossierRelatif + "/" + repertoire);
+						source = source.Replace("<IMG1>", dossierRelatif + "/" + nomAudio);
 					}
 					else
 					{
-						source = source.Replace("<IMG1>", repertoire);
+						source = source.Replace("<IMG1>", nomAudio);
 					}
 
 					source = source.Replace("<COMMENTAIRES>", fichier);
@@ -804,7 +804,7 @@ namespace ListageAudio
 				}
 
 				texteoption = texteoption.Replace("<COMMENTAIRE>", fichier);
-				texteoption = texteoption.Replace("<TXTIMG>", langnom);
+				texteoption = texteoption.Replace("<TXTIMG>", libelle);
 
 				// Each option is followed by CRLF and eleven tabs.
 				lien = lien + texteoption + "\r\n" + new String('\t',11);
@@ -812,32 +812,32 @@ namespace ListageAudio
 
 			// Replace already removed every <IMG1> when the list had an entry, so this only takes
 			// effect when fichiers is empty.
-			source = source.Replace("<IMG1>",cheminplusfichier(strDossier,repertoire));
+			source = source.Replace("<IMG1>",cheminplusfichier(strDossier,nomAudio));
 			source = source.Replace("<OPTIONS>", lien);
 			source = source.Replace("<MOI>", texteepure(textBoxMOI.Text));
 			#endregion
 
 			#region Sauvegarder
 			// sauver le nouveau fichier à l'endroit indiqué
-			if (baserepert2 != "")
+			if (fichierPage != "")
 			{
 				// The merge reads the old file before it is overwritten, so these two calls must
 				// stay in this order.
-				source = pageavecanciennesdonneesMenu(source, baserepert2);
+				source = pageavecanciennesdonneesMenu(source, fichierPage);
 
-				sauverfichiertexte(source, baserepert2);
-				DialogResult ANSWV;
-				ANSWV = MessageBox.Show("Le fichier \r\n« " + baserepert2 + " »\r\n" +
+				sauverfichiertexte(source, fichierPage);
+				DialogResult reponse;
+				reponse = MessageBox.Show("Le fichier \r\n« " + fichierPage + " »\r\n" +
 												 "vient d'être créé en tant que page web contenant le lecteur des fichiers audio du dossier\r\n« " + strDossier + " »\r\nVoulez-vous l'ouvrir maintenant dans votre navigateur ?",
 												 "Opération terminée", MessageBoxButtons.YesNo);
 
-				if (ANSWV == DialogResult.Yes)
+				if (reponse == DialogResult.Yes)
 				{
 					try
 					{
 						// Opens the page with the program associated with its type; any failure is
 						// ignored.
-						Process.Start(baserepert2);
+						Process.Start(fichierPage);
 					}
 					catch
 					{
@@ -867,10 +867,10 @@ namespace ListageAudio
 			int finjs = -1;
 			int finMenu = -1;
 
-			FileInfo filaoueb = new FileInfo(lefichierasauver);
-			if (filaoueb.Exists)
+			FileInfo fichinf = new FileInfo(lefichierasauver);
+			if (fichinf.Exists)
 			{
-				txtAvant = File.ReadAllText(filaoueb.FullName);
+				txtAvant = File.ReadAllText(fichinf.FullName);
 				debutjs = txtAvant.IndexOf("<!--<JS-STYLE>-->");
 				// Moves the start past the 17-character marker so the extract excludes it: a
 				// marker at position 100 gives 117. A missing marker leaves -1, which fails the
@@ -1001,25 +1001,25 @@ namespace ListageAudio
 			// sauver les données de l'image et commentaires courants
 			if (!charge) return;
 			if (!pictureBtnValider.Enabled) return;
-			String repertoire = "";
+			String nomAudio = "";
 			String commentaire = "";
 
 			int d = (int)numericUpDown1.Value;
 			numericUpDown1.Tag = d;
 			details = (ArrayList)fichiers[d];
-			repertoire = labelIMAGE.Text;
+			nomAudio = labelIMAGE.Text;
 			commentaire = textBoxComment.Text.Trim();
 
 			if (fichiers.Count > 0)
 			{
 				for (int i = 0; i < fichiers.Count; i++)
 				{
-					ArrayList coordonnees = (ArrayList)fichiers[i];
-					String prenom = (String)coordonnees[0];
-					if (prenom == repertoire)
+					ArrayList dtls = (ArrayList)fichiers[i];
+					String nom = (String)dtls[0];
+					if (nom == nomAudio)
 					{
 						details = new ArrayList();
-						details.Add(repertoire);
+						details.Add(nomAudio);
 						details.Add(commentaire);
 						fichiers.RemoveAt(i);
 						fichiers.Insert(i, details);
@@ -1042,16 +1042,16 @@ namespace ListageAudio
 			// afficher les données du nouvel état courant
 			if (!charge) return;
 			if (!pictureBtnValider.Enabled) return;
-			String repertoire = "";
+			String nomAudio = "";
 			String commentaire = "";
 
 			int d = (int)numericUpDown1.Value;
-			int ss = d + 1;
-			labelNOM.Text = "Image numéro " + ss.ToString() + " sur " + (numericUpDown1.Maximum + 1).ToString();
+			int numero = d + 1;
+			labelNOM.Text = "Image numéro " + numero.ToString() + " sur " + (numericUpDown1.Maximum + 1).ToString();
 			details = (ArrayList)fichiers[d];
-			repertoire = (String)details[0];
+			nomAudio = (String)details[0];
 			commentaire = (String)details[1];
-			labelIMAGE.Text = repertoire;
+			labelIMAGE.Text = nomAudio;
 			textBoxComment.Text = commentaire;
 			labelBaseCOMMENT.Text = commentaire;
 			pictureBtnValider.Tag = d;
@@ -1443,8 +1443,8 @@ namespace ListageAudio
 					for (int i = 0; i < fichiers.Count; i++)
 					{
 						ArrayList dtls = (ArrayList)fichiers[i];
-						String vip = (String)dtls[0];
-						if (vip == labelIMAGE.Text)
+						String nom = (String)dtls[0];
+						if (nom == labelIMAGE.Text)
 						{
 							fichiers.RemoveAt(i);
 							if (numericUpDown1.Maximum > 0) numericUpDown1.Maximum -= 1;
