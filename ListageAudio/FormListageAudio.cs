@@ -134,14 +134,12 @@ namespace ListageAudio
 		/// </summary>
 		public static int dateversentier(string quand)
 		{
-			int retour;
 			DateTime d1, d2;
 
 			if (quand == "") return 0;
 			d1 = Convert.ToDateTime(quand);
 			d2 = Convert.ToDateTime("01/01/1900").AddDays(-1);
-			retour = (d1 - d2).Days + 1;
-			return retour;
+			return (d1 - d2).Days + 1;
 		}
 
 
@@ -157,7 +155,7 @@ namespace ListageAudio
 			if (jours == 0) return retour;
 			DateTime d1;
 			DateTime d2 = Convert.ToDateTime("01/01/1900").AddDays(-1);
-			d1 = d2.AddDays(Convert.ToDouble(jours - 1));
+			d1 = d2.AddDays(jours - 1);
 			retour = d1.ToShortDateString();
 			if (precis == false)
 			{
@@ -193,9 +191,7 @@ namespace ListageAudio
 		/// </summary>
 		private String cheminplusfichier(String repert, String fichier)
 		{
-			String retour = "";
-			retour = repert + "\\" + fichier;
-			return retour;
+			return repert + "\\" + fichier;
 		}
 
 		/// <summary>
@@ -494,11 +490,9 @@ namespace ListageAudio
 			}
 			for (int i = 0; i < liste.Count; i++)
 			{
-				bloc = (String)liste[i];
+				bloc = liste[i];
 				ArrayList elements = new ArrayList();
-				String[] champs = new String[0];
-				char[] cesureatitre = cesure.ToCharArray();
-				champs = bloc.Split(cesureatitre);
+				String[] champs = bloc.Split(cesure.ToCharArray());
 				for (int j = 1; j < 3; j++)
 				{
 					elements.Add(champs[j]);
@@ -642,9 +636,7 @@ namespace ListageAudio
 		/// </summary>
 		private String txtHtml(String texte)
 		{
-			String retour = texte;
-			retour = retour.Replace("'", "&#39;");
-			return retour;
+			return texte.Replace("'", "&#39;");
 		}
 
 		/// <summary>
@@ -1214,7 +1206,6 @@ namespace ListageAudio
 		/// </summary>
 		private Color couleurinverse(Color couleur)
 		{
-			Color retour = couleur;
 			int rouge, vert, bleu;
 			int i, j, k;
 			rouge = couleur.R;
@@ -1234,9 +1225,7 @@ namespace ListageAudio
 				k = 255;
 			}
 
-			retour = Color.FromArgb(i, j, k);
-
-			return retour;
+			return Color.FromArgb(i, j, k);
 		}
 
 		/// <summary>
@@ -1350,9 +1339,6 @@ namespace ListageAudio
 
 			panelFond.BackColor = couleurCOLFOND;
 
-			buttonCOLFOND.BackColor = couleurCOLFOND;
-			buttonCOLMOI.BackColor = couleurCOLFOND;
-			buttonCOLTITRE.BackColor = couleurCOLFOND;
 			labelBaseMOI.ForeColor = couleurCOLMOI;
 			labelBaseCOMMENT.ForeColor = couleurCOLTITRE;
 			buttonCOLFOND.ForeColor = couleurCOLMOI;
@@ -1387,8 +1373,6 @@ namespace ListageAudio
 			calculeIndexHTML();
 			calculeliste();
 			Application.DoEvents();
-			Form f = new Form();
-			f.TopMost = true;
 		}
 
 		
@@ -1437,7 +1421,6 @@ namespace ListageAudio
 			f.Dispose();
 			if (reponse == DialogResult.Yes)
 			{
-				String document = cheminplusfichier(strDossier, labelIMAGE.Text);
 				try
 				{
 					for (int i = 0; i < fichiers.Count; i++)
