@@ -49,8 +49,8 @@ namespace ListageAudio
 		/// Full paths from the last *.mp3 scan. chargeledossier appends to it, so it must be
 		/// emptied before each new folder, as pictureBtnDossier_Click does.
 		/// </summary>
-		private List<String> filez;
-		private String[] fails;
+		private List<String> cheminsMp3;
+		private String[] trouves;
 		/// <summary>
 		/// Folder holding the audio files; audio.prja is read from it and written to it.
 		/// </summary>
@@ -236,7 +236,7 @@ namespace ListageAudio
 			basePage = Resources.basePageAudio;
 			basePageLue = Resources.basePageLue;
 
-			filez = new List<String>();
+			cheminsMp3 = new List<String>();
 			details = new ArrayList();
 			fichiers = new ArrayList();
 
@@ -371,16 +371,16 @@ namespace ListageAudio
 			{
 
 				// Only the top folder is scanned; subfolders are ignored.
-				fails = Directory.GetFiles(dirinf.FullName, "*.mp3", SearchOption.TopDirectoryOnly);
+				trouves = Directory.GetFiles(dirinf.FullName, "*.mp3", SearchOption.TopDirectoryOnly);
 
-				foreach (String r in fails) filez.Add(r);
+				foreach (String r in trouves) cheminsMp3.Add(r);
 
-				if (filez.Count > 0)
+				if (cheminsMp3.Count > 0)
 				{
 					pictureBtnValider.Enabled = true;
-					for (int i = 0; i < filez.Count; i++) // contrôler si nouveaux fichiers trouvés
+					for (int i = 0; i < cheminsMp3.Count; i++) // contrôler si nouveaux fichiers trouvés
 					{
-						String s = filez[i];
+						String s = cheminsMp3[i];
 						bool trouve = false;
 						// Matching is by file name only, so an entry restored from audio.prja
 						// keeps its comment.
@@ -412,9 +412,9 @@ namespace ListageAudio
 						ArrayList dtls = (ArrayList)fichiers[k];
 						String s = (String)dtls[0];
 						bool trouve = false;
-						for (int i = 0; i < filez.Count; i++)
+						for (int i = 0; i < cheminsMp3.Count; i++)
 						{
-							if (s == nomfichier(filez[i]))
+							if (s == nomfichier(cheminsMp3[i]))
 							{
 								trouve = true;
 								break;
@@ -1380,7 +1380,7 @@ namespace ListageAudio
 
 		/// <summary>
 		/// Starts a fresh load; Cancel in the folder dialog keeps the current list. All three lists
-		/// are then replaced, because chargeledossier appends to filez, and the page name and
+		/// are then replaced, because chargeledossier appends to cheminsMp3, and the page name and
 		/// relative folder of the previous folder are cleared. The chosen folder becomes strDossier
 		/// and is shown in the tooltip and window title. A folder that does not exist stops here
 		/// with the lists empty.
@@ -1389,7 +1389,7 @@ namespace ListageAudio
 		{
 			folderBrowserDialog1.SelectedPath = MesDocuments;
 			if (folderBrowserDialog1.ShowDialog() != DialogResult.OK) return;
-			filez = new List<String>();
+			cheminsMp3 = new List<String>();
 			details = new ArrayList();
 			fichiers = new ArrayList();
 			dossierRelatif = "";

@@ -14,7 +14,7 @@ namespace UtilitairesFENTEREL
         /// Holds the one tool form open at a time; opening any tool disposes the previous one
         /// first, so its unsaved work is lost.
         /// </summary>
-        private Form pr = null;
+        private Form outilOuvert = null;
         private Button buttonMenus;
         private Button buttonPhotos;
         private Button buttonAudio;
@@ -38,34 +38,34 @@ namespace UtilitairesFENTEREL
 
         private void buttonMenus_Click(object sender, EventArgs e)
         {
-            if (pr != null)
+            if (outilOuvert != null)
             {
-                pr.Dispose();
-                pr = null;
+                outilOuvert.Dispose();
+                outilOuvert = null;
             }
-            pr = new FormMenu();
-            pr.Show();
+            outilOuvert = new FormMenu();
+            outilOuvert.Show();
         }
         private void buttonPhotos_Click(object sender, EventArgs e)
         {
 
-            if (pr != null)
+            if (outilOuvert != null)
             {
-                pr.Dispose();
-                pr = null;
+                outilOuvert.Dispose();
+                outilOuvert = null;
             }
-            pr = new FormListagePhotos();
-            pr.Show();
+            outilOuvert = new FormListagePhotos();
+            outilOuvert.Show();
         }
         private void buttonAudio_Click(object sender, EventArgs e)
         {
-            if (pr != null)
+            if (outilOuvert != null)
             {
-                pr.Dispose();
-                pr = null;
+                outilOuvert.Dispose();
+                outilOuvert = null;
             }
-            pr = new FormListageAudio();
-            pr.Show();
+            outilOuvert = new FormListageAudio();
+            outilOuvert.Show();
         }
         private void FormUtilitaires_Load(object sender, EventArgs e)
         {
@@ -146,13 +146,13 @@ namespace UtilitairesFENTEREL
         }
         private void buttonReferencement_Click(object sender, EventArgs e)
         {
-            if (pr != null)
+            if (outilOuvert != null)
             {
-                pr.Dispose();
-                pr = null;
+                outilOuvert.Dispose();
+                outilOuvert = null;
             }
-            pr = new Form1();
-            pr.Show();
+            outilOuvert = new Form1();
+            outilOuvert.Show();
         }
 
         private void aideToolStripMenuItem_Click(object sender, EventArgs e)

@@ -85,7 +85,7 @@ namespace Tests
 			Assert.IsTrue(audio.Visible);
 			Ui.Click(programme, "listesDeLectureAudioToolStripMenuItem");
 			Assert.IsTrue(audio.IsDisposed);
-			Form suivant = Ui.Get<Form>(programme, "pr");
+			Form suivant = Ui.Get<Form>(programme, "outilOuvert");
 			Assert.IsInstanceOf<FormListageAudio>(suivant);
 			Assert.IsTrue(suivant.Visible);
 		}
@@ -103,7 +103,7 @@ namespace Tests
 			for (int i = 0; i < outils.GetLength(0); i++)
 			{
 				Ui.Click(programme, (string)outils[i, 0]);
-				Form ouvert = Ui.Get<Form>(programme, "pr");
+				Form ouvert = Ui.Get<Form>(programme, "outilOuvert");
 				Assert.IsInstanceOf((Type)outils[i, 1], ouvert, (string)outils[i, 0]);
 				Assert.IsTrue(ouvert.Visible);
 				if (avant != null) Assert.IsTrue(avant.IsDisposed);
@@ -120,7 +120,7 @@ namespace Tests
 			Assert.DoesNotThrow(() => Ui.Click(programme, "buttonAide"));
 			Assert.DoesNotThrow(() => Ui.Click(programme, "aideToolStripMenuItem"));
 			Ui.Click(programme, "buttonAudio");
-			Assert.IsInstanceOf<FormListageAudio>(Ui.Get<Form>(programme, "pr"));
+			Assert.IsInstanceOf<FormListageAudio>(Ui.Get<Form>(programme, "outilOuvert"));
 		}
 	}
 }

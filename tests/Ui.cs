@@ -99,7 +99,7 @@ namespace Tests
 			programme = new FormUtilitaires();
 			programme.Show();
 			Click(programme, "buttonAudio");
-			return (FormListageAudio)Get<Form>(programme, "pr");
+			return (FormListageAudio)Get<Form>(programme, "outilOuvert");
 		}
 	}
 }
